@@ -1,15 +1,15 @@
 using System;
 using System.Collections.Specialized;
 using System.Windows;
-using Microsoft.Practices.Prism.Logging;
 using Microsoft.Practices.Prism.Regions;
-using Microsoft.Practices.Prism.ViewModel;
 using Telerik.Windows.Controls;
 
 namespace Common
 {
     public partial class TileViewRegionAdapter : RegionAdapterBase<RadTileView>
     {
+        private RadTileView _regionTarget;
+
         public TileViewRegionAdapter(IRegionBehaviorFactory factory) : base(factory)
         {
             
@@ -59,6 +59,11 @@ namespace Common
                 default:
                     break;
             }
+        }
+
+        protected override IRegion CreateRegion()
+        {
+            return new AllActiveRegion();
         }
     }
 }

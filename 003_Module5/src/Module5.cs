@@ -4,6 +4,7 @@ using Microsoft.Practices.Prism.Regions;
 using System.ComponentModel.Composition;
 using System.Windows;
 using Module5.Views;
+using Unity;
 
 namespace Module5
 {
@@ -16,6 +17,7 @@ namespace Module5
     {
 
         [Import]
+        [Dependency]
         public IRegionManager regionManager;
 
         public void Initialize()

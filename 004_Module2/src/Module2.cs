@@ -2,7 +2,7 @@ using System.Windows.Controls;
 using Microsoft.Practices.Prism.Modularity;
 using Microsoft.Practices.Prism.Regions;
 using Module2.ViewModels;
-using Microsoft.Practices.Unity;
+using Unity;
 
 namespace Module2
 {

@@ -1,8 +1,8 @@
-using Microsoft.Practices.Composite.Regions;
-using Microsoft.Practices.Unity;
+using Microsoft.Practices.Prism.Regions;
+using Unity;
 using Module3.Controllers;
 using Module3.Views;
-using Microsoft.Practices.Composite.Modularity;
+using Microsoft.Practices.Prism.Modularity;
 
 namespace Module3 {
     public class ModuleInit : IModule {

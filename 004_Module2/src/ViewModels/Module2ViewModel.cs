@@ -6,7 +6,7 @@ namespace Module2.ViewModels
     /// <summary>
     /// Represents the Simpson family e.g. to be shown in a Treeview
     /// </summary>
-    public class SimpsonViewModel : Common.MainViewModel
+    public class SimpsonViewModel : Common.CommonViewModel
     {
         string _name;
         /// <summary>

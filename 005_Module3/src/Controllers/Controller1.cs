@@ -1,13 +1,12 @@
 using System;
-using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Composite.Presentation.Events;
-using Microsoft.Practices.Composite.Regions;
-using Microsoft.Practices.Unity;
+using Microsoft.Practices.Prism.Events;
+using Microsoft.Practices.Prism.Regions;
+using Unity;
 using Common.Events;
 
 namespace Module3.Controllers {
     /// <summary>
-    /// Opens one "Module3" tab in "TabRegion" on a switch event and removes it on a close event; at
+    /// Opens one "Module3" tab in "TabControlRegion" on a switch event and removes it on a close event; at
     /// most one such tab is kept because the region is searched by that name first.
     /// </summary>
     public  class Controller1 {
@@ -38,7 +37,7 @@ namespace Module3.Controllers {
             // a null name would throw here.
             if (viewName.Equals("Module3"))
             {
-                IRegion issuanceRegion = _regionManager.Regions["TabRegion"];
+                IRegion issuanceRegion = _regionManager.Regions["TabControlRegion"];
                 object viewToRemove = issuanceRegion.GetView(viewName);
 
                 if (viewToRemove != null)
@@ -59,7 +58,7 @@ namespace Module3.Controllers {
         private void SimpleDisplayView()
         {
             string prevRegionNode = "";
-            IRegion homeRegion = _regionManager.Regions["TabRegion"];
+            IRegion homeRegion = _regionManager.Regions["TabControlRegion"];
             IRegionManager scopedRegionManager = null;
             string someNewName = "Module3";
 

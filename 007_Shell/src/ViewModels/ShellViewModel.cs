@@ -1,7 +1,7 @@
 using System.Windows;
-using Microsoft.Practices.Composite.Events;
-using Microsoft.Practices.Composite.Modularity;
-using Microsoft.Practices.Composite.Presentation.Commands;
+using Microsoft.Practices.Prism.Events;
+using Microsoft.Practices.Prism.Modularity;
+using Microsoft.Practices.Prism.Commands;
 using Shell.Services;
 using System;
 using Common.Events;
@@ -73,6 +73,7 @@ namespace Shell.ViewModels
 
         private void AppExit(object commandArg)
         {
+            Application.Current.Shutdown();
         }
 
         /// <summary>
