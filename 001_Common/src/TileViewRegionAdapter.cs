@@ -41,10 +41,9 @@ namespace Common
                         else
                         {
                             // A plain view becomes the content of a new tile whose header is the
-                            // view's DataContext and whose style is the control's item container
-                            // style. The cast yields null for an item that is not a
-                            // FrameworkElement, so reading DataContext then throws.
-                            var tile = new RadTileViewItem {Content = item, Header = (item as FrameworkElement).DataContext,Style = this._regionTarget.ItemContainerStyle };
+                            // view's DataContext (a view model is its own) and whose style is the
+                            // control's item container style.
+                            var tile = new RadTileViewItem {Content = item, Header = item is FrameworkElement view ? view.DataContext : item,Style = this._regionTarget.ItemContainerStyle };
                             this._regionTarget.Items.Add(tile);
                         }
                     }

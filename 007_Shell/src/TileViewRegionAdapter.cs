@@ -43,11 +43,12 @@ namespace Shell
                         else
                         {
                             // Plain views are wrapped in a tile whose header is the view's data
-                            // context and whose style is the panel's item container style.
+                            // context (a view model is its own) and whose style is the panel's item
+                            // container style.
                             RadTileViewItem radTileView = new RadTileViewItem
                                                           {
                                                               Content = item,
-                                                              Header = (item as FrameworkElement).DataContext,
+                                                              Header = item is FrameworkElement view ? view.DataContext : item,
                                                               Style = _regionTarget.ItemContainerStyle
                                                           };
                             _regionTarget.Items.Add(radTileView);

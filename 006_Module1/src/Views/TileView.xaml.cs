@@ -53,9 +53,9 @@ namespace Module1.Views {
                     case TileViewItemState.Maximized:
                         fluidControl.State = FluidContentControlState.LargeContent; break;
                     case TileViewItemState.Minimized:
-                        fluidControl.State = FluidContentControlState.NormalContent; break;
-                    case TileViewItemState.Restored:
                         fluidControl.State = FluidContentControlState.SmallContent; break;
+                    case TileViewItemState.Restored:
+                        fluidControl.State = FluidContentControlState.NormalContent; break;
                 }
             }
         }
