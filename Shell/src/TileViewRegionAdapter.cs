@@ -45,13 +45,13 @@ namespace Shell
                             // Plain views are wrapped in a tile whose header is the view's data
                             // context (a view model is its own) and whose style is the panel's item
                             // container style.
-                            RadTileViewItem radTileView = new RadTileViewItem
+                            RadTileViewItem tile = new RadTileViewItem
                                                           {
                                                               Content = item,
                                                               Header = item is FrameworkElement view ? view.DataContext : item,
                                                               Style = _regionTarget.ItemContainerStyle
                                                           };
-                            _regionTarget.Items.Add(radTileView);
+                            _regionTarget.Items.Add(tile);
                         }
 
 

@@ -37,12 +37,12 @@ namespace Module3.Controllers {
             // a null name would throw here.
             if (viewName.Equals("Module3"))
             {
-                IRegion issuanceRegion = _regionManager.Regions["TabControlRegion"];
-                object viewToRemove = issuanceRegion.GetView(viewName);
+                IRegion tabRegion = _regionManager.Regions["TabControlRegion"];
+                object viewToRemove = tabRegion.GetView(viewName);
 
                 if (viewToRemove != null)
                 {
-                    issuanceRegion.Remove(viewToRemove);
+                    tabRegion.Remove(viewToRemove);
                     // Cleared so the next switch looks the view up again instead of activating one
                     // no longer in the region.
                     _viewCloseMeLater = null;
@@ -60,11 +60,11 @@ namespace Module3.Controllers {
             string prevRegionNode = "";
             IRegion homeRegion = _regionManager.Regions["TabControlRegion"];
             IRegionManager scopedRegionManager = null;
-            string someNewName = "Module3";
+            string viewName = "Module3";
 
             // Null when no view is registered under "Module3", which is what triggers creating a
             // new one below.
-            _viewCloseMeLater = homeRegion.GetView(someNewName);
+            _viewCloseMeLater = homeRegion.GetView(viewName);
 
             foreach (IRegion singleRegion in _regionManager.Regions)
                 prevRegionNode = singleRegion.Name;
@@ -82,7 +82,7 @@ namespace Module3.Controllers {
                 _viewCloseMeLater = new ViewModels.Mod3_RegionsViewModel("DynamicTitle");
                 // Adding under the fixed name makes later GetView calls find it; adding a second
                 // view with the same name would throw.
-                scopedRegionManager = homeRegion.Add(_viewCloseMeLater, someNewName);
+                scopedRegionManager = homeRegion.Add(_viewCloseMeLater, viewName);
                 homeRegion.Activate(_viewCloseMeLater);
             }
             else

@@ -48,7 +48,7 @@ namespace Module2.ViewModels
         }
     }
     /// <summary>
-    /// Single peroson
+    /// Single person
     /// </summary>
     public class Person
     {
