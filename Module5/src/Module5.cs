@@ -12,7 +12,7 @@ namespace Module5
     /// MEF discovers this module through this export so Prism can create and initialize it when the
     /// host loads it.
     /// </summary>
-    [ModuleExport(typeof(global::Module5.Module5))]
+    [ModuleExport(typeof(Module5))]
     public class Module5 : IModule
     {
 

@@ -39,7 +39,7 @@ namespace Module1.Views {
 
         private void radTileView_TileStateChanged(object sender, RadRoutedEventArgs e)
         {
-            var item = e.Source as Telerik.Windows.Controls.RadTileViewItem;
+            var item = e.Source as RadTileViewItem;
             if (item == null) return;
             // Only the first RadFluidContentControl inside the tile is switched, and tiles without
             // one are left alone.

@@ -36,7 +36,7 @@ namespace Module2.ViewModels
         public SimpsonViewModel()
         {
             // Resolves to "Module2", the namespace the module class is declared in.
-            Name = typeof(Module2).Namespace.ToString();
+            Name = typeof(Module2).Namespace;
             // Age is never set here, so every sample person shows 0.
             Children = new ObservableCollection<Person>();
             Children.Add(new Person { Name = "Homer" });

@@ -51,8 +51,8 @@ namespace Shell.ViewModels
         {
             // Anything not derived from ViewModelBase, including null, is ignored and publishes
             // nothing.
-            if (viewModel is ViewModelBase)
-                _eventAggregator.GetEvent<CloseViewEvent>().Publish((viewModel as ViewModelBase).ModuleName);
+            if (viewModel is ViewModelBase viewModelBase)
+                _eventAggregator.GetEvent<CloseViewEvent>().Publish(viewModelBase.ModuleName);
         }
 
         public void TurnOnModule1Clicked(string name)
@@ -81,9 +81,7 @@ namespace Shell.ViewModels
         /// </summary>
         private bool CanAppExit(object commandArg)
         {
-            bool result = true;
-
-            return result;
+            return true;
         }
 
         private void NotifyPropertyChanged(string propertyName)
